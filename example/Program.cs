@@ -272,6 +272,7 @@ public class Program {
 		count.levelLost = lost;
 		pit.levelLost = lost;
 		pit.ball = ball;
+		pit.textMesh = text;
 		goal.theNextLevel = "LevelNumber" + n;
 		goal.levelWon = won;
 		goal.levelLost = pit.gameObject;

@@ -4,7 +4,7 @@ public class LevelLoose : MonoBehaviour {
 		
 	public GameObject levelLost;
 	public GameObject ball;
-	private TextMesh textMesh;
+	public TextMesh textMesh;
 	
 	/// <summary>
 	/// Only objects tagged "ball" count; anything else passes through.
@@ -15,7 +15,6 @@ public class LevelLoose : MonoBehaviour {
 			// panels use.
 			levelLost.transform.localPosition = new Vector3(0, 0, 1.3f);
 			Destroy(ball);
-			// textMesh is private and never assigned here.
 			Destroy(textMesh);
 		}
 	}

@@ -34,6 +34,12 @@ public class timerCountDown : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI()  {
+		// The lookup runs on every call; every end of a level destroys the text, and then the count
+		// stops.
+		textMesh = (TextMesh)(GameObject.Find("Timer").GetComponent(typeof(TextMesh)));
+		if(textMesh == null) {
+			return;
+		}
 		float t = Time.time - startTime;
 		// Casting to int truncates, so 9.7 seconds left reads as 9; the CeilToInt below gets an
 		// int and changes nothing.
@@ -59,8 +65,6 @@ public class timerCountDown : MonoBehaviour {
 		// For example, 125 seconds shows as 02:05.
 		displaySeconds = roundedRestSeconds % 60;
 		displayMinutes = roundedRestSeconds / 60;
-		// The lookup runs on every call, so an object named Timer with a TextMesh has to exist.
-		textMesh = (TextMesh)(GameObject.Find("Timer").GetComponent(typeof(TextMesh)));
 		textMesh.text = string.Format("{0:00}:{1:00}", displayMinutes, displaySeconds);
 	}
 }

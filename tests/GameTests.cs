@@ -99,6 +99,18 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void TimerStopsWhenTheLevelEnds() {
+		Play("load level1", "enter Goal", "wait 70");
+		Assert.Equal(inView, At("Won"));
+		Assert.Equal(hidden, At("Lost"));
+		Play("load level1", "enter Pit", "wait 1");
+		Assert.Null(Get("Timer").GetComponent(typeof(TextMesh)));
+		Play("load level1", "wait 61");
+		Assert.Equal(inView, At("Lost"));
+		Assert.DoesNotContain("Exception", output.ToString());
+	}
+
+	[Fact]
 	public void GoalWinsForTheBallOnly() {
 		Play("load level1", "enter Goal Shadow");
 		Assert.Equal(0, PlayerPrefs.GetInt("LevelNumber1"));
