@@ -8,6 +8,6 @@ public class LevelControl : MonoBehaviour {
 	public void Update () {
 		// Runs every frame, so no other script can change the sleep timeout while this object
 		// exists.
-		Screen.sleepTimeout = 0.0f;
+		Screen.sleepTimeout = 0;
 	}
 }

@@ -117,7 +117,7 @@ namespace UnityEngine {
 		/// <summary>
 		/// Starts at the system's setting, -2; 0 keeps the screen on.
 		/// </summary>
-		public static float sleepTimeout = -2;
+		public static int sleepTimeout = -2;
 	}
 
 	public class WaitForSeconds {
