@@ -222,7 +222,7 @@ public class Program {
 		LoadLevelButtons extra = new GameObject("Extra").AddComponent<LoadLevelButtons>();
 		extra.theLevelToLoad = "level1";
 		extra.loadingLevel = loading;
-		GameObject main = Make("MainPanel", new Vector3(0, 0, 0)), options = Make("OptionsPanel", new Vector3(0, 10, 0));
+		GameObject main = Make("MainPanel", Vector3.zero), options = Make("OptionsPanel", new Vector3(0, 10, 0));
 		foreach (string name in new[] { "Options", "Back" }) {
 			ButtonsMove move = new GameObject(name).AddComponent<ButtonsMove>();
 			move.Object1 = main.transform;

@@ -14,8 +14,8 @@ public class LoadNextInstructions : MonoBehaviour {
 	}
 	
 	public virtual void Start()  {
-		// The layout starts at the origin so the first page shows whatever position it held in the
-		// scene.
-		sceneLayout.transform.position = new Vector3(0f, 0f, 0f);
+		// The layout starts at the origin, whatever position it held in the scene, so the first
+		// page shows.
+		sceneLayout.transform.position = Vector3.zero;
 	}
 }
